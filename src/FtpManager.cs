@@ -10,7 +10,7 @@ namespace Belsanix.MapDownloader
 {
     public class FtpManager
     {
-        public const string URL = "ftp://files.example/";
+        public static string URL = System.Configuration.ConfigurationManager.AppSettings["URL"];
         public static FtpManager Instance = new FtpManager();
         List<Map> _maps = new List<Map>();
 
