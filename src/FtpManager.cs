@@ -25,14 +25,15 @@ namespace Belsanix.MapDownloader
                 box.Items.Clear();
                 _maps.Clear();
 
-                // Matches an ls -l style line: group 1 is the size, group 2 a name ending in zip
-                // or mix, after month, day and year or time. Lines that don't match, such as other
+                // Matches an ls -l style line: group 1 is the size, group 2 a name ending in .zip
+                // or .mix, after month, day and year or time. Lines that don't match, such as other
                 // file types, are skipped.
-                Regex rx = new Regex(@"\S+\s+\d+\s+\S+\s+\S+\s+(\d+)\s+\S+\s+\d+\s+\S+\s+(\S+(.zip|.mix))");
+                Regex rx = new Regex(@"\S+\s+\d+\s+\S+\s+\S+\s+(\d+)\s+\S+\s+\d+\s+\S+\s+(\S+(\.zip|\.mix))$");
                 FtpWebRequest req = (FtpWebRequest)WebRequest.Create(URL);
                 req.Method = WebRequestMethods.Ftp.ListDirectoryDetails;
 
-                StreamReader reader = new StreamReader(req.GetResponse().GetResponseStream());
+                WebResponse res = req.GetResponse();
+                StreamReader reader = new StreamReader(res.GetResponseStream());
                 string line;
                 while ((line = reader.ReadLine()) != null)
                 {
@@ -44,13 +45,15 @@ namespace Belsanix.MapDownloader
                         long fileSize = long.Parse(m.Groups[1].Value);
                         // Strips an optional C&C_ prefix and the extension, so C&C_Field.zip is
                         // shown as Field.
-                        string displayName = Regex.Match(fileName, @"(?:C&C_)?(.*)(.zip|.mix)$").Groups[1].Value;
+                        string displayName = Regex.Match(fileName, @"(?:C&C_)?(.*)(\.zip|\.mix)$").Groups[1].Value;
 
                         Map map = new Map(displayName, fileName, fileSize);
                         _maps.Add(map);
                         box.Items.Add(map);
                     }
                 }
+                reader.Close();
+                res.Close();
             } // lock
         }
 
@@ -180,8 +183,9 @@ namespace Belsanix.MapDownloader
                         } // is it mix file?
                     } // foreach
                 }
-                catch (Exception ex) { Console.WriteLine(ex); }
+                catch (Exception ex) { writer.Close(); Console.WriteLine(ex); }
                 zip.Close();
+                File.Delete(tempFile);
             }
 
             MainForm.Instance.Status = String.Format("Downloaded and installed {0} maps!", count);
