@@ -108,7 +108,7 @@ namespace Belsanix.MapDownloader
 
         #region Helper Methods
 
-        public void Downloadable(bool truefalse)
+        public void Downloadable(bool enabled)
         {
             if (uxDownloadMaps.InvokeRequired)
             {
@@ -116,11 +116,11 @@ namespace Belsanix.MapDownloader
             }
             else
             {
-                uxDownloadMaps.Enabled = truefalse;
+                uxDownloadMaps.Enabled = enabled;
             }
 
-            uxBrowseNewDirectory.Invoke(new Action(() => uxBrowseNewDirectory.Enabled = truefalse));
-            uxAvailableMaps.Invoke(new Action(() => uxAvailableMaps.Enabled = truefalse));
+            uxBrowseNewDirectory.Invoke(new Action(() => uxBrowseNewDirectory.Enabled = enabled));
+            uxAvailableMaps.Invoke(new Action(() => uxAvailableMaps.Enabled = enabled));
         }
 
         #endregion
